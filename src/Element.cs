@@ -341,9 +341,7 @@ namespace VELLAVO.Class
             
             //旧版的图片区域
             item = Add(ElementLabelType.eltOLDLabel6, "Image", 13, 0,LabelVersion.lvOLDLabel);
-            // This item passes ppbar1.IndexOf(ElementLabelType.eltOLDLabel5), the date group's
-            // type, while it is added to the eltOLDLabel6 image group.
-            item.Add(90030, 30, 0, "traceImage", "", 0, ppbar1.IndexOf(ElementLabelType.eltOLDLabel5), true, 50, 30, LabelDataOption.ldoImage);
+            item.Add(90030, 30, 0, "traceImage", "", 0, ppbar1.IndexOf(ElementLabelType.eltOLDLabel6), true, 50, 30, LabelDataOption.ldoImage);
         }
         /// <summary>
         /// 隐藏的值
