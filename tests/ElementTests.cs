@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using VELLAVO.Class;
 using Xunit;
@@ -11,8 +10,8 @@ using Xunit;
 
 public class ElementTests
 {
-    static readonly string[] Sections = { "Barcode", "Weight", "Price", "Date", "Time", "Number", "Text", "Nutrition", "TextCode" };
-    static readonly int[] KeyCounts = { 10, 5, 4, 6, 6, 4, 15, 1, 4 };
+    /// <summary>The label.ini that ships with the library: every key the constructor reads, each set to 1.</summary>
+    static readonly string AllOn = File.ReadAllText(Path.Combine(Application.StartupPath, "label.shipped.ini"));
 
     static string TempFile(string text)
     {
@@ -21,23 +20,10 @@ public class ElementTests
         return file;
     }
 
-    /// <summary>Every key the constructor reads, each set to 1.</summary>
-    static string AllOn()
-    {
-        StringBuilder sb = new StringBuilder();
-        for (int s = 0; s < Sections.Length; s++)
-        {
-            sb.AppendLine("[" + Sections[s] + "]");
-            for (int k = 0; k < KeyCounts[s]; k++)
-                sb.AppendLine(Sections[s] + k + "=1");
-        }
-        return sb.ToString();
-    }
-
     static Element Build(string labelIni = null, int languageId = 0)
     {
         Directory.CreateDirectory(Path.Combine(Application.StartupPath, "ini"));
-        File.WriteAllText(Path.Combine(Application.StartupPath, "ini", "label.ini"), labelIni ?? AllOn());
+        File.WriteAllText(Path.Combine(Application.StartupPath, "ini", "label.ini"), labelIni ?? AllOn);
         Pub.CurrentlyLanguageId = languageId;
         return new Element();
     }
