@@ -28,7 +28,6 @@ namespace VELLAVO.Class
         {
             //查找原件
             ElementItems item;
-            ElementItem subitem;
             //实例化ini操作类
             inifiles ini = new inifiles(Application.StartupPath + "\\ini\\label.ini"); 
 
@@ -37,40 +36,40 @@ namespace VELLAVO.Class
             // This first barcode entry is added whatever the settings file says, and its last
             // argument is false. So the barcode group always has at least one item, even when
             // every Barcode key is off.
-            subitem = item.Add(1000, 0, 0, "", "", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL,false);
+            item.Add(1000, 0, 0, "", "", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL,false);
             // Each key in label.ini turns one element on only when its value is exactly 1. A
             // missing key falls back to "0" and leaves the element out. A non-numeric value makes
             // Convert.ToInt32 throw a FormatException, which stops the whole constructor.
             int checkbarcode0 = Convert.ToInt32(ini.IniReadValue("Barcode", "Barcode0","0"));
             if (checkbarcode0 == 1)
-            subitem = item.Add(1001, 1, 1, "Barcode(1)", "201001100090000", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
+            item.Add(1001, 1, 1, "Barcode(1)", "201001100090000", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
             int checkbarcode1 = Convert.ToInt32(ini.IniReadValue("Barcode", "Barcode1","0"));
             if (checkbarcode1 == 1)
-            subitem = item.Add(1002, 1, 2, "Barcode(2)", "201001100090000", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
+            item.Add(1002, 1, 2, "Barcode(2)", "201001100090000", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
             int checkbarcode2 = Convert.ToInt32(ini.IniReadValue("Barcode", "Barcode2","0"));
             if (checkbarcode2 == 1)
-            subitem = item.Add(1003, 1, 3, "PCode", "AS11332652", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
+            item.Add(1003, 1, 3, "PCode", "AS11332652", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
             int checkbarcode3 = Convert.ToInt32(ini.IniReadValue("Barcode", "Barcode3","0"));
             if (checkbarcode3 == 1)
-            subitem = item.Add(1004, 1, 4, "LFCode", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
+            item.Add(1004, 1, 4, "LFCode", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
             int checkbarcode4 = Convert.ToInt32(ini.IniReadValue("Barcode", "Barcode4","0"));
             if (checkbarcode4 == 1)
-            subitem = item.Add(1005, 1, 5, "Code", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
+            item.Add(1005, 1, 5, "Code", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
             int checkbarcode5 = Convert.ToInt32(ini.IniReadValue("Barcode", "Barcode5","0"));
             if (checkbarcode5 == 1)
-            subitem = item.Add(1010, 1, 10, "SaleMessage", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
+            item.Add(1010, 1, 10, "SaleMessage", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
             int checkbarcode6 = Convert.ToInt32(ini.IniReadValue("Barcode", "Barcode6","0"));
             if (checkbarcode6 == 1)
-            subitem = item.Add(1009, 1, 9, "Ingredients", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
+            item.Add(1009, 1, 9, "Ingredients", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
             int checkbarcode7 = Convert.ToInt32(ini.IniReadValue("Barcode", "Barcode7","0"));
             if (checkbarcode7 == 1)
-            subitem = item.Add(1013, 1, 13, "NOTE3", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
+            item.Add(1013, 1, 13, "NOTE3", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
             int checkbarcode8 = Convert.ToInt32(ini.IniReadValue("Barcode", "Barcode8","0"));
             if (checkbarcode8 == 1)
-            subitem = item.Add(1014, 1, 14, "NOTE4", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
+            item.Add(1014, 1, 14, "NOTE4", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
             int checkbarcode9 = Convert.ToInt32(ini.IniReadValue("Barcode", "Barcode9","0"));
             if (checkbarcode9 == 1)
-            subitem = item.Add(1017, 1, 17, "Advertisement", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
+            item.Add(1017, 1, 17, "Advertisement", "123456", 0, ppbar1.IndexOf(ElementLabelType.eltBarcode), true, 233, 50, LabelDataOption.ldoNULL);
 
             //重量
             item = Add(ElementLabelType.eltWeight, "Weight", 4, 0,LabelVersion.lvM3Label);
