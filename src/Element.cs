@@ -258,10 +258,10 @@ namespace VELLAVO.Class
             //营养信息查找原件
             item = Add(ElementLabelType.eltNutrition, "Nutrition", 7, 0,LabelVersion.lvM3Label);
             inifiles Nini = new inifiles(Application.StartupPath + "\\ini\\label.ini");
-            int chekenutri = Convert.ToInt32(Nini.IniReadValue("Nutrition", "Nutrition0","0"));
+            int checknutrition0 = Convert.ToInt32(Nini.IniReadValue("Nutrition", "Nutrition0","0"));
             // The only nutrition item is turned on by the Nutrition0 key. Its caption stays in
             // Chinese unless the language file has a key for Id 9001.
-            if (chekenutri == 1)
+            if (checknutrition0 == 1)
             item.Add(9001, 10, 1, "营养信息(系统默认的打印表)", "ABC", 0, ppbar1.IndexOf(ElementLabelType.eltNutrition), true, 50, 30, LabelDataOption.ldoNULL);
 
             //8码编码
