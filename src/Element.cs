@@ -376,14 +376,14 @@ namespace VELLAVO.Class
         /// <summary>
         /// 符合类型的原件集合
         /// </summary>
-        /// <param name="id">类型</param>
+        /// <param name="typeName">类型</param>
         /// <returns></returns>
-        public ElementItems IndexOfName(string id)
+        public ElementItems IndexOfName(string typeName)
         {
             // The match is on the enum name as text, for example "eltPrice". Returns the first
             // group with that type, or null when none matches.
             for (int i = 0; i < base.Count; i++)
-                if (base[i].Type.ToString() == id) return base[i];
+                if (base[i].Type.ToString() == typeName) return base[i];
             return null;
         }
         /// <summary>
