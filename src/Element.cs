@@ -461,10 +461,10 @@ namespace VELLAVO.Class
             {
                 using (StreamReader sr = new StreamReader(fs, Encoding.Default))
                 {
-                    string tmp = "";
-                    while ((tmp = sr.ReadLine()) != null)
+                    string line;
+                    while ((line = sr.ReadLine()) != null)
                     {
-                        string[] sub = tmp.Split(',');
+                        string[] sub = line.Split(',');
                         // Lines are matched to groups by the enum name written by SaveToFile. A
                         // line whose name matches no group is skipped, so a layout file from a
                         // build with other groups still loads the groups both share.
