@@ -497,10 +497,9 @@ namespace VELLAVO.Class
             for (int i = 0; i < base.Count; i++)
             {
                 ElementItems items = base[i];
-                int tmpI = (int)items.Type;
                 // Group captions are keyed by the numeric value of the group type, not its name.
                 // If the key is absent, the caption built in the constructor is kept.
-                items.Caption = INI.IniReadValue("Elements", tmpI.ToString(), items.Caption);
+                items.Caption = INI.IniReadValue("Elements", ((int)items.Type).ToString(), items.Caption);
                 for (int j = 0; j < items.Count; j++)
                 {
                     ElementItem item = items[j];
